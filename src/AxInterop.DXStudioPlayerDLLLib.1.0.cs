@@ -10,6 +10,70 @@ using System.Windows.Forms;
 
 
 namespace AxDXStudioPlayerDLLLib {
+    /// <summary>
+    /// Windows Forms wrapper of the player's ActiveX control. The CLSID is a placeholder: the
+    /// player's real one is not known here.
+    /// </summary>
+    public class AxDXStudioPlayer : AxHost {
+        
+        private AxDXStudioPlayerEventMulticaster eventMulticaster;
+        
+        private AxHost.ConnectionPointCookie cookie;
+        
+        public AxDXStudioPlayer() : base("00000000-0000-0000-0000-000000000000") {
+        }
+        
+        public event _IDXStudioPlayerEvents_ReceiveEventHandler Receive;
+        
+        public event _IDXStudioPlayerEvents_LoadEventHandler Load;
+        
+        public event _IDXStudioPlayerEvents_FrameUpdateEventHandler FrameUpdate;
+        
+        public event _IDXStudioPlayerEvents_DebugBreakpointHitEventHandler DebugBreakpointHit;
+        
+        protected override void CreateSink() {
+            this.eventMulticaster = new AxDXStudioPlayerEventMulticaster(this);
+            this.cookie = new AxHost.ConnectionPointCookie(this.GetOcx(), this.eventMulticaster, typeof(DXStudioPlayerDLLLib._IDXStudioPlayerEvents));
+        }
+        
+        protected override void DetachSink() {
+            this.cookie.Disconnect();
+        }
+        
+        internal void RaiseOnReceive(object sender, _IDXStudioPlayerEvents_ReceiveEvent e) {
+            if ((this.Receive != null)) {
+                this.Receive(sender, e);
+            }
+        }
+        
+        internal void RaiseOnLoad(object sender, _IDXStudioPlayerEvents_LoadEvent e) {
+            if ((this.Load != null)) {
+                this.Load(sender, e);
+            }
+        }
+        
+        internal void RaiseOnFrameUpdate(object sender, _IDXStudioPlayerEvents_FrameUpdateEvent e) {
+            if ((this.FrameUpdate != null)) {
+                this.FrameUpdate(sender, e);
+            }
+        }
+        
+        internal void RaiseOnDebugBreakpointHit(object sender, _IDXStudioPlayerEvents_DebugBreakpointHitEvent e) {
+            if ((this.DebugBreakpointHit != null)) {
+                this.DebugBreakpointHit(sender, e);
+            }
+        }
+    }
+    
+    public class _IDXStudioPlayerEvents_ReceiveEvent {
+        
+        public string script;
+        
+        public _IDXStudioPlayerEvents_ReceiveEvent(string script) {
+            this.script = script;
+        }
+    }
+    
     public class _IDXStudioPlayerEvents_LoadEvent {
         
         /// <summary>
