@@ -41,25 +41,25 @@ namespace AxDXStudioPlayerDLLLib {
         }
         
         internal void RaiseOnReceive(object sender, _IDXStudioPlayerEvents_ReceiveEvent e) {
-            if ((this.Receive != null)) {
+            if (this.Receive != null) {
                 this.Receive(sender, e);
             }
         }
         
         internal void RaiseOnLoad(object sender, _IDXStudioPlayerEvents_LoadEvent e) {
-            if ((this.Load != null)) {
+            if (this.Load != null) {
                 this.Load(sender, e);
             }
         }
         
         internal void RaiseOnFrameUpdate(object sender, _IDXStudioPlayerEvents_FrameUpdateEvent e) {
-            if ((this.FrameUpdate != null)) {
+            if (this.FrameUpdate != null) {
                 this.FrameUpdate(sender, e);
             }
         }
         
         internal void RaiseOnDebugBreakpointHit(object sender, _IDXStudioPlayerEvents_DebugBreakpointHitEvent e) {
-            if ((this.DebugBreakpointHit != null)) {
+            if (this.DebugBreakpointHit != null) {
                 this.DebugBreakpointHit(sender, e);
             }
         }
